@@ -1,0 +1,6 @@
+// Plain stand-in for Unity's event system.
+namespace UnityEngine.EventSystems;
+
+public class PointerEventData { }
+public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+public interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
