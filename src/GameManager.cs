@@ -4,8 +4,8 @@ using DG.Tweening;
 public class GameManager : MonoBehaviour {
 	float countTimeLeft = 0f;
 	float countTimeRight = 0f;
-	float coldTimeLeft = 1f;
-	float coldTimeRight = 1.3f;
+	float cooldownLeft = 1f;
+	float cooldownRight = 1.3f;
 	public GameObject left,right;
 	Tweener tweenerLeft, tweenerRight;
 	public SpriteRenderer mouth;
@@ -33,7 +33,7 @@ public class GameManager : MonoBehaviour {
 	void Update ()
 	{
 		// Left leg steps every 1 s, right every 1.3 s, so the legs bob out of step.
-		if(countTimeLeft<coldTimeLeft)
+		if(countTimeLeft<cooldownLeft)
 		{
 			countTimeLeft += Time.deltaTime;
 		}
@@ -43,7 +43,7 @@ public class GameManager : MonoBehaviour {
 			StartCoroutine (MoveBackTween (tweenerLeft));
 			countTimeLeft = 0f;
 		}
-		if(countTimeRight<coldTimeRight)
+		if(countTimeRight<cooldownRight)
 		{
 			countTimeRight += Time.deltaTime;
 		}
